@@ -41,6 +41,8 @@ namespace UnityEngine
         public Color GetColor(string name) => colors[name];
     }
 
+    public class AudioSource { public bool isPlaying { get; private set; } public void Play() => isPlaying = true; }
+
     public class MeshRenderer { public Material material { get; } = new(); }
 
     public record struct Color(float r, float g, float b);
