@@ -1,6 +1,10 @@
+using System.Collections.Generic;
+using System.Linq;
+using Undying;
 using Undying.AnimationEvent;
 using Undying.GameCharacter.Enemy;
 using UnityEngine;
+using UnityEngine.AddressableAssets;
 using Xunit;
 
 public class JobTests
@@ -14,4 +18,21 @@ public class JobTests
         new Transform { parent = zombie }.AddComponent<EnemyAnimEvent>().GunShot();
         Assert.True(gunSound.isPlaying);
     }
+
+    [Fact]
+    public void AppearanceGivesEachModelOnlyItsOwnMaterials()
+    {
+        var config = new AppearanceConfigAsset().Fill("configs", new[] { Item("a", "a1", "a2"), Item("b", "b1") });
+        var materials = new HashSet<string>();
+        for (var i = 0; i < 200; i++)
+        {
+            var (model, material) = config.GetAppearance();
+            Assert.StartsWith(model.AssetGUID, material.AssetGUID);
+            materials.Add(material.AssetGUID);
+        }
+        Assert.Equal(3, materials.Count);
+    }
+
+    private static AppearanceConfigAsset.ConfigItem Item(string model, params string[] materials) => new AppearanceConfigAsset.ConfigItem()
+        .Fill("model", new AssetReference(model)).Fill("materials", materials.Select(id => new AssetReference(id)).ToArray());
 }
