@@ -1,4 +1,5 @@
 #:project ../src/Undying.csproj
+using DG.Tweening;
 using Undying;
 using Undying.AnimationEvent;
 using Undying.GameCharacter.Enemy;
@@ -15,6 +16,14 @@ var config = new AppearanceConfigAsset().Fill("configs", new[] { Item("runner", 
     .Fill("animatorControllerRef", new AssetReference("zombie-animator"));
 var (model, material) = config.GetAppearance();
 Console.WriteLine($"look: {model.AssetGUID} in {material.AssetGUID}, animator {config.AnimatorControllerRef.AssetGUID}");
+
+MeshRenderer leftEye = new(), rightEye = new();
+zombie.AddComponent<RedEyeController>().Fill("leftEye", leftEye).Fill("rightEye", rightEye).Fade();
+for (var time = 0.5f; time <= 2f; time += 0.5f)
+{
+    DOTween.Update(0.5f);
+    Console.WriteLine($"{time} s: eyes {leftEye.material.GetColor("_Tint")}, {rightEye.material.GetColor("_Tint")}");
+}
 
 AppearanceConfigAsset.ConfigItem Item(string model, params string[] materials) => new AppearanceConfigAsset.ConfigItem()
     .Fill("model", new AssetReference(model)).Fill("materials", materials.Select(id => new AssetReference(id)).ToArray());

@@ -1,3 +1,4 @@
+using DG.Tweening;
 using System.Collections.Generic;
 using System.Linq;
 using Undying;
@@ -31,6 +32,18 @@ public class JobTests
             materials.Add(material.AssetGUID);
         }
         Assert.Equal(3, materials.Count);
+    }
+
+    [Fact]
+    public void EyesFadeFromDarkRedToBlackOverTwoSeconds()
+    {
+        MeshRenderer leftEye = new(), rightEye = new();
+        new Transform().AddComponent<RedEyeController>().Fill("leftEye", leftEye).Fill("rightEye", rightEye).Fade();
+        DOTween.Update(1f);
+        Assert.Equal(0.3745f, leftEye.material.GetColor("_Tint").r, 4);
+        DOTween.Update(1f);
+        Assert.Equal(new Color(0f, 0f, 0f), leftEye.material.GetColor("_Tint"));
+        Assert.Equal(new Color(0f, 0f, 0f), rightEye.material.GetColor("_Tint"));
     }
 
     private static AppearanceConfigAsset.ConfigItem Item(string model, params string[] materials) => new AppearanceConfigAsset.ConfigItem()
